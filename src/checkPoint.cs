@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class checkPoint : MonoBehaviour {
+
+	// Use this for initialization
+	void Start (){}
+	
+	// Update is called once per frame
+	void Update () {}
+	
+	void OnTriggerEnter(Collider myTrigger)
+	{
+		Debug.Log("JO");
+		// Stores the entering collider's x, not the checkpoint's own x.
+		EasyMove.xposition = myTrigger.transform.position.x;
+	}
+}
