@@ -12,7 +12,7 @@ public class EasyMove: MonoBehaviour {
 	
 	private bool _changedDirection;
 	/// <summary>
-	/// Static, so checkpoints and death triggers share it. It keeps its value across scene loads.
+	/// Static, so checkpoints and death triggers share it. Awake sets it back for each new game.
 	/// </summary>
 	public static float xposition=-2.2f;
 	
@@ -31,6 +31,11 @@ public class EasyMove: MonoBehaviour {
 	public float xPosition = -2.5f;
 	public AudioClip song;
 
+
+	void Awake ()
+	{
+		xposition = -2.2f;
+	}
 
 	void Update () 
 	{

@@ -112,6 +112,9 @@ public class GameTests
 		player.transform.position = new Vector3(55, -3, 4.1f);
 		Frames("death.OnTriggerEnter");
 		Assert.Equal(new Vector3(40, 0.5f, 6.1f), Position);
+		Program.Load("Game");
+		Frames("death.OnTriggerEnter");
+		Assert.Equal(-2.2f, GameObject.Find("Player").transform.position.x);
 	}
 
 	[Fact]
