@@ -8,10 +8,10 @@ public class checkPoint : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {}
 	
-	void OnTriggerEnter(Collider myTrigger)
+	void OnTriggerEnter(Collider other)
 	{
 		Debug.Log("JO");
 		// Stores the entering collider's x, not the checkpoint's own x.
-		EasyMove.xposition = myTrigger.transform.position.x;
+		EasyMove.xposition = other.transform.position.x;
 	}
 }
