@@ -14,7 +14,7 @@ public class EasyMove: MonoBehaviour {
 	/// <summary>
 	/// Static, so checkpoints and death triggers share it. Awake sets it back for each new game.
 	/// </summary>
-	public static float xposition=-2.2f;
+	public static float respawnX=-2.2f;
 	
 	
 	//Public stuff
@@ -34,7 +34,7 @@ public class EasyMove: MonoBehaviour {
 
 	void Awake ()
 	{
-		xposition = -2.2f;
+		respawnX = -2.2f;
 	}
 
 	void Update () 

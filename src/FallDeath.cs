@@ -11,6 +11,6 @@ public class FallDeath : MonoBehaviour {
 	void OnTriggerExit(Collider other)
 	{
 		// Respawns on leaving the trigger. The sound plays on entry.
-		GameObject.Find("Player").transform.position = new Vector3(EasyMove.xposition, 0.5f, 6.1f);
+		GameObject.Find("Player").transform.position = new Vector3(EasyMove.respawnX, 0.5f, 6.1f);
 	}
 }

@@ -12,6 +12,6 @@ public class checkPoint : MonoBehaviour {
 	{
 		Debug.Log("JO");
 		// Stores the entering collider's x, not the checkpoint's own x.
-		EasyMove.xposition = other.transform.position.x;
+		EasyMove.respawnX = other.transform.position.x;
 	}
 }

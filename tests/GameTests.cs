@@ -108,7 +108,7 @@ public class GameTests
 	{
 		player.transform.position = new Vector3(40, 0.5f, 2.1f);
 		Frames("checkpoint.OnTriggerEnter");
-		Assert.Equal(40, EasyMove.xposition);
+		Assert.Equal(40, EasyMove.respawnX);
 		player.transform.position = new Vector3(55, -3, 4.1f);
 		Frames("death.OnTriggerEnter");
 		Assert.Equal(new Vector3(40, 0.5f, 6.1f), Position);
@@ -120,7 +120,7 @@ public class GameTests
 	[Fact]
 	public void FallDeathSoundsOnEntryAndRespawnsOnExit()
 	{
-		EasyMove.xposition = 12;
+		EasyMove.respawnX = 12;
 		player.transform.position = new Vector3(20, -5, 4.1f);
 		Frames("fall.OnTriggerEnter");
 		Assert.Equal("fallSound", Assert.Single(AudioSource.played).name);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Keys, time, the scene and EasyMove.xposition are static, so no two tests run at once.
+// Keys, time, the scene and EasyMove.respawnX are static, so no two tests run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class MenuTests
