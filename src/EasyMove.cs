@@ -5,7 +5,7 @@ public class EasyMove: MonoBehaviour {
 	
 	//Private stuff
 	private bool grounded;
-	private bool change = false;
+	private bool drunk = false;
 	
 	private bool noMoveDown = false;
 	private bool noMoveUp = false;
@@ -40,7 +40,7 @@ public class EasyMove: MonoBehaviour {
 	void Update () 
 	{
 		// Rolls the camera ±3 degrees on sin(2t), one sway about every 3.1 seconds.
-		if(change == true)
+		if(drunk == true)
 			Camera.main.transform.rotation = Quaternion.Euler (24f, 0f, Mathf.Sin (Time.realtimeSinceStartup*2)*3);
 		
 		if(Input.anyKey)
@@ -56,11 +56,11 @@ public class EasyMove: MonoBehaviour {
 			else
 				noMoveUp = false;
 			
-			// Nothing here sets change back to false, so it lasts until the scene reloads.
+			// Nothing here sets drunk back to false, so it lasts until the scene reloads.
 			if (transform.position.x >= 80f)
-				change = true;
+				drunk = true;
 			
-			if(change == true)
+			if(drunk == true)
 			{
 				// Overrides the inspector walkAnim in both modes.
 				walkAnim = "Drunk";
@@ -129,7 +129,7 @@ public class EasyMove: MonoBehaviour {
 				
 			}
 			
-			if(change == false)
+			if(drunk == false)
 			{
 				walkAnim = "Walk";
 				
