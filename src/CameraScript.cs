@@ -8,8 +8,7 @@ public class CameraScript : MonoBehaviour
 
 	void Update () 
 	{
-		Vector3 pos = transform.position;
-		print(pos.y);
+		print(transform.position.y);
 		
 		// colliding must carry a FalltoMineScript. Its flag is read every frame.
 		followPlayer = colliding.GetComponent<FalltoMineScript>().fall;
